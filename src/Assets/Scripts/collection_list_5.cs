@@ -1,0 +1,46 @@
+using System;
+using UnityEngine;
+public class collection_list_5 : MonoBehaviour
+{
+    public Texture Kadr_0;
+    public Texture Kadr_1;
+    public Texture Kadr_2;
+    public float speed_animation; //скорость анимации
+    float  nextKADR;    //интервал смены спрайта
+    public int number_kadr;
+    public Transform explosionPrefab;
+    public collection_list_5() => this.speed_animation = (float)0.5;
+    public virtual void Start()
+    {
+        bool local_0 = true;
+        if (@global.karta_5 == local_0)
+            UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+    }
+    public virtual void Update()
+    {
+        if (this.number_kadr > 2)
+            this.number_kadr = 0;
+        if (this.number_kadr == 0)
+            ((Component)this).renderer.material.mainTexture = this.Kadr_0;
+        if (this.number_kadr == 1)
+            ((Component)this).renderer.material.mainTexture = this.Kadr_1;
+        if (this.number_kadr == 2)
+            ((Component)this).renderer.material.mainTexture = this.Kadr_2;
+        if (Time.time > this.nextKADR)
+        {
+            this.nextKADR = Time.time + this.speed_animation;
+            this.number_kadr = this.number_kadr + 1;
+        }
+    }
+    public virtual void OnTriggerEnter(Collider other)
+    {
+        PlayerPrefs.SetInt("Karta_5", 1);
+        @global.karta_5 = true;
+        @global.bonus_ = @global.bonus_ + 40;
+        UnityEngine.Object.Instantiate((UnityEngine.Object)this.explosionPrefab, this.transform.position, this.transform.rotation);
+        UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+    }
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class dver_close : MonoBehaviour
+{
+    public float speed_;
+    public bool dver_open;
+
+    public dver_close()
+    {
+        this.speed_ = 100f;
+    }
+
+    public virtual void Update()
+    {
+        bool flag = true;
+        if (global.start_game == flag)
+        {
+            if (!this.dver_open)
+            {
+                int num = 90;
+                Vector3 localEulerAngles = this.transform.localEulerAngles;
+                localEulerAngles.z = (float)num;
+                this.transform.localEulerAngles = localEulerAngles;
+            }
+            if (this.dver_open == flag)
+            {
+                int num2 = 180;
+                Vector3 localEulerAngles2 = this.transform.localEulerAngles;
+                localEulerAngles2.z = (float)num2;
+                this.transform.localEulerAngles = localEulerAngles2;
+            }
+        }
+        else
+        {
+            if (this.dver_open == flag)
+            {
+                this.transform.Rotate(0f, 0f, this.speed_ * UnityEngine.Time.deltaTime);
+                if (this.transform.localEulerAngles.z > 90f)
+                {
+                    this.speed_ = 0f;
+                }
+            }
+            if (!this.dver_open)
+            {
+                this.transform.Rotate(0f, 0f, -this.speed_ * UnityEngine.Time.deltaTime);
+                if (this.transform.localEulerAngles.z < 180f)
+                {
+                    this.speed_ = 0f;
+                }
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

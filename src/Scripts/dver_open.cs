@@ -1,0 +1,59 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class dver_open : MonoBehaviour
+{
+    public float speed_;
+    public bool a;
+
+    public dver_open()
+    {
+        this.speed_ = 100f;
+    }
+
+    public virtual void Update()
+    {
+        bool flag = true;
+        if (!global.start_game)
+        {
+            if (!this.a)
+            {
+                int num = 90;
+                Vector3 eulerAngles = this.transform.eulerAngles;
+                eulerAngles.z = (float)num;
+                this.transform.eulerAngles = eulerAngles;
+            }
+            if (this.a == flag)
+            {
+                int num2 = 0;
+                Vector3 eulerAngles2 = this.transform.eulerAngles;
+                eulerAngles2.z = (float)num2;
+                this.transform.eulerAngles = eulerAngles2;
+            }
+        }
+        else
+        {
+            if (this.a == flag)
+            {
+                this.transform.Rotate(0f, 0f, this.speed_ * UnityEngine.Time.deltaTime);
+                if (this.transform.eulerAngles.z > 87f)
+                {
+                    this.speed_ = 0f;
+                }
+            }
+            if (!this.a)
+            {
+                this.transform.Rotate(0f, 0f, -this.speed_ * UnityEngine.Time.deltaTime);
+                if (this.transform.eulerAngles.z < 3f)
+                {
+                    this.speed_ = 0f;
+                }
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -162,6 +162,12 @@ public class Menu : MonoBehaviour
             if (GUI.Button(new Rect(Screen.width / 2 + (1024 * scale_) / 2 - 197.6f * scale_, Screen.height / 2 + (773 * scale_) / 2 - 172 * scale_, 197.6f * scale_, 172 * scale_), string.Empty, collection_button) == true)
                 menu_number = 3;
 
+            if (GUI.Button(new Rect(Screen.width / 2 - (1024 * scale_) / 2, Screen.height / 2 + (773 * scale_) / 2 - 100 * scale_, 100 * scale_, 100 * scale_), string.Empty, button_eng) == true)
+                global.eng_game = true;
+
+            if (GUI.Button(new Rect(Screen.width / 2 - (1024 * scale_) / 2 + 100 * scale_, Screen.height / 2 + (773 * scale_) / 2 - 100 * scale_, 100 * scale_, 100 * scale_), string.Empty, button_rus) == true)
+                global.eng_game = false;
+
             if (cloud_game_act == true)
             {
                 GUI.DrawTexture(new Rect(Screen.width / 2 + (237.6f * scale_) / 2, Screen.height / 2 - 150 * scale_, 346.4f * scale_, 181.6f * scale_), cloud_menu_);

@@ -1,7 +1,9 @@
 // What a scene would do for the tests: a fresh player and game state, new GameObjects with the scripts
 // attached, placeholder prefabs and blank textures, and clicks on what the last frame drew.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -9,6 +11,13 @@ using Xunit;
 
 public abstract class Scene
 {
+    static readonly Dictionary<FieldInfo, object> fresh = new Dictionary<FieldInfo, object>();
+
+    static Scene()
+    {
+        foreach (FieldInfo f in typeof(global).GetFields(BindingFlags.Public | BindingFlags.Static)) fresh[f] = f.GetValue(null);
+    }
+
     protected Scene()
     {
         Restart();
@@ -21,7 +30,7 @@ public abstract class Scene
     protected static void Restart()
     {
         Host.Reset();
-        typeof(global).TypeInitializer.Invoke(null, null);
+        foreach (KeyValuePair<FieldInfo, object> f in fresh) f.Key.SetValue(null, f.Value);
     }
 
     protected static T Add<T>(string name = null) where T : Component

@@ -59,6 +59,17 @@ public abstract class Scene
         return go;
     }
 
+    // The hero goes into thing for a frame and comes back for the next.
+    protected static void Touch(GameObject hero, GameObject thing)
+    {
+        Vector3 back = hero.transform.position;
+        hero.transform.position = thing.transform.position;
+        hero.GetComponent<Rigidbody>().velocity = Vector3.zero;
+        Host.Frame(0.02f);
+        hero.transform.position = back;
+        Host.Frame(0.02f);
+    }
+
     protected static int Count(string name)
     {
         int n = 0;

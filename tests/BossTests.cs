@@ -1,21 +1,9 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 public class BossTests : Scene
 {
-    // A boss part: a body with the script, a blank Renderer and placeholder prefabs for its Transform fields.
-    static T Part<T>(string name, float x, float y, bool trigger) where T : Component
-    {
-        GameObject go = Body(name, x, y, trigger);
-        go.AddComponent<Renderer>();
-        T script = go.AddComponent<T>();
-        foreach (FieldInfo f in typeof(T).GetFields())
-            if (f.FieldType == typeof(Transform) && f.GetValue(script) == null) f.SetValue(script, Prefab(f.Name));
-        return script;
-    }
-
     static void Cut(GameObject hero, Component part, int times)
     {
         for (int i = 0; i < times; i++) Touch(hero, part.gameObject);

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -7,12 +6,7 @@ public class HazardTests : Scene
 {
     static GameObject Place(Type type, float x, bool trigger)
     {
-        GameObject go = Body(type.Name, x, 0f, trigger);
-        go.AddComponent<Renderer>();
-        Component script = go.AddComponent(type);
-        foreach (FieldInfo f in type.GetFields())
-            if (f.FieldType == typeof(Transform) && f.GetValue(script) == null) f.SetValue(script, Prefab(f.Name));
-        return go;
+        return Part(type, type.Name, x, 0f, trigger).gameObject;
     }
 
     [Fact]

@@ -59,6 +59,22 @@ public abstract class Scene
         return go;
     }
 
+    // A part of a level: a body with the script, a blank Renderer and placeholder prefabs for its Transform fields.
+    protected static Component Part(Type type, string name, float x, float y, bool trigger)
+    {
+        GameObject go = Body(name, x, y, trigger);
+        go.AddComponent<Renderer>();
+        Component script = go.AddComponent(type);
+        foreach (FieldInfo f in type.GetFields())
+            if (f.FieldType == typeof(Transform) && f.GetValue(script) == null) f.SetValue(script, Prefab(f.Name));
+        return script;
+    }
+
+    protected static T Part<T>(string name, float x, float y, bool trigger) where T : Component
+    {
+        return (T)Part(typeof(T), name, x, y, trigger);
+    }
+
     // The hero goes into thing for a frame and comes back for the next.
     protected static void Touch(GameObject hero, GameObject thing)
     {

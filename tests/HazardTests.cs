@@ -27,8 +27,13 @@ public class HazardTests : Scene
             global.shild_act = false;
         }
 
-        Touch(hero, Place(typeof(lush), 100f, false));
+        GameObject beam = Place(typeof(lush), 100f, false);
+        Touch(hero, beam);
         Assert.Equal(3, global.life_);
+        global.shild_act = true;
+        Touch(hero, beam);
+        Assert.Equal(3, global.life_);
+        global.shild_act = false;
         GameObject hand = Place(typeof(hand_molot_sipy_scr), 110f, true);
         Touch(hero, hand);
         Assert.Equal(2, global.life_);

@@ -27,19 +27,18 @@ public class HazardTests : Scene
             global.shild_act = false;
         }
 
-        GameObject beam = Place(typeof(lush), 100f, false);
-        Touch(hero, beam);
-        Assert.Equal(3, global.life_);
-        global.shild_act = true;
-        Touch(hero, beam);
-        Assert.Equal(3, global.life_);
-        global.shild_act = false;
-        GameObject hand = Place(typeof(hand_molot_sipy_scr), 110f, true);
-        Touch(hero, hand);
-        Assert.Equal(2, global.life_);
-        global.shild_act = true;
-        Touch(hero, hand);
-        Assert.Equal(2, global.life_);
+        Type[] hurters = { typeof(lush), typeof(hand_molot_sipy_scr) };
+        int[] lives = { 3, 2 };
+        for (int i = 0; i < hurters.Length; i++)
+        {
+            GameObject hurter = Place(hurters[i], 100f + 10f * i, hurters[i] == typeof(hand_molot_sipy_scr));
+            Touch(hero, hurter);
+            Assert.Equal(lives[i], global.life_);
+            global.shild_act = true;
+            Touch(hero, hurter);
+            Assert.Equal(lives[i], global.life_);
+            global.shild_act = false;
+        }
     }
 
     [Fact]

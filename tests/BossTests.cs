@@ -9,6 +9,14 @@ public class BossTests : Scene
         for (int i = 0; i < times; i++) Touch(hero, part.gameObject);
     }
 
+    // The hero and a second body hit part in the same physics step.
+    static void Both(GameObject hero, Component part)
+    {
+        GameObject other = Body("other", part.transform.position.x, part.transform.position.y);
+        Touch(hero, part.gameObject);
+        other.transform.position = new Vector3(0f, -50f, 0f);
+    }
+
     [Fact]
     public void Boss_1_eats_the_hero_loses_its_mouths_to_the_saw_and_falls_to_five_stem_cuts()
     {
@@ -61,8 +69,8 @@ public class BossTests : Scene
         Cut(hero, stem, 4);
         Assert.Equal(1, global.boss_1_life);
         Assert.True(big);
-        Cut(hero, stem, 1);
-        Assert.Equal(0, global.boss_1_life);
+        Both(hero, stem);
+        Assert.Equal(-1, global.boss_1_life);
         Host.Run(1f);
         Assert.True(global.bonus_ >= 200 + 4 * 50);
         Assert.False(big);
@@ -103,7 +111,8 @@ public class BossTests : Scene
         Assert.Equal(4, global.life_);
         global.shild_act = false;
         global.weapon_saw = true;
-        Cut(hero, hand, 5);
+        Cut(hero, hand, 4);
+        Both(hero, hand);
         Assert.False(hand);
         Assert.Equal(500, global.bonus_);
 
@@ -114,7 +123,8 @@ public class BossTests : Scene
         Assert.Equal(600, global.bonus_);
         Assert.False(tanks[0].collider.enabled);
         Cut(hero, tanks[1], 4);
-        Cut(hero, tanks[2], 4);
+        Cut(hero, tanks[2], 3);
+        Both(hero, tanks[2]);
         Assert.Equal(0, global.boss_2_life);
         Assert.Equal(800, global.bonus_);
         Host.Frame(0.02f);
@@ -186,7 +196,8 @@ public class BossTests : Scene
         Assert.Equal(1, Count("destroy_boss_3(Clone)"));
 
         Cut(hero, tanks[1], 4);
-        Cut(hero, tanks[2], 4);
+        Cut(hero, tanks[2], 3);
+        Both(hero, tanks[2]);
         Assert.Equal(0, end.hp_boss_3);
         Assert.Equal(300, global.bonus_);
         Host.Run(4.5f);

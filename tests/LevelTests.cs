@@ -170,7 +170,8 @@ public class LevelTests : Scene
         global.power_ = 4;
         global.life_ = 2;
         Host.Frame(0.02f);
-        Assert.True(Drew("1"));
+        // One step for each run of OnGUI: the Layout and the Repaint event.
+        Assert.True(Drew("2"));
         Host.Run(1f);
         Assert.True(Drew("30"));
         Assert.True(Drew(hud.pover_4_gui));
@@ -235,6 +236,18 @@ public class LevelTests : Scene
         Assert.Equal(8f, far.transform.position.x);
         Host.Run(3f);
         Assert.False(global.magnito_act);
+
+        global.power_ = 5;
+        Weapon(hud, hud.Shield_button);
+        Host.Run(5f);
+        global.power_ = 5;
+        Weapon(hud, hud.Magnito_button);
+        Host.Run(2.5f);
+        Assert.True(global.magnito_act);
+        Host.Run(7f);
+        Assert.True(global.shild_act);
+        Host.Run(0.5f);
+        Assert.False(global.shild_act);
 
         global.power_ = 5;
         Weapon(hud, hud.Saw_button);

@@ -18,8 +18,14 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void Continue_brings_back_the_saved_level_and_hero_after_a_restart()
+    public void Continue_does_nothing_without_a_save_and_brings_back_the_saved_level_and_hero_after_a_restart()
     {
+        Menu menu = Open();
+        Click(menu.game_button_eng);
+        Click(menu.old_game_button_eng);
+        Assert.Equal(5, global.life_);
+        Assert.True(menu);
+
         global.life_ = 3;
         global.power_ = 2;
         global.bonus_ = 700;
@@ -27,7 +33,7 @@ public class MenuTests : Scene
         Host.Frame(0.02f);
         Restart();
 
-        Menu menu = Open();
+        menu = Open();
         Click(menu.game_button_eng);
         Click(menu.old_game_button_eng);
         Assert.Equal(3, global.life_);

@@ -86,7 +86,7 @@ public class ScreensTests : Scene
         type.GetField("hero").SetValue(vs, hero);
         type.GetField("vrag").SetValue(vs, vrag);
         Host.Run(0.1f);
-        Assert.True(Host.drawn.Find(d => d.texture == hero).rect.x < Screen.width / 2 - 227.5f - 180f);
+        Assert.Equal(Screen.width / 2 - 227.5f - (Screen.width / 2 + 227.5f - 0.1f * 400f), Host.drawn.Find(d => d.texture == hero).rect.x, 0.01f);
         Host.Run(2f);
         Assert.Equal(Screen.width / 2 - 227.5f - 180f, Host.drawn.Find(d => d.texture == hero).rect.x);
         Assert.Equal(Screen.width / 2 - 227.5f + 180f, Host.drawn.Find(d => d.texture == vrag).rect.x);

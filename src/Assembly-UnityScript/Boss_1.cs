@@ -23,7 +23,7 @@ public class Boss_1 : MonoBehaviour
 	public virtual void Update()
 	{
 		Vector3 position;
-		if (@global.boss_1_life == 0)
+		if (@global.boss_1_life <= 0)
 		{
 			if (!this.stop_)
 			{

@@ -34,6 +34,7 @@ public class GUI_ : MonoBehaviour
 	public float time_stop_slow;
 	public float time_save;
 	public float time_weapon;
+	public float time_magnito;
 	public Texture cursor_mouse;
 	public Texture help_;
 	public Texture help_eng;
@@ -139,7 +140,8 @@ public class GUI_ : MonoBehaviour
 		if (@global.shild_act)
 		{
 			this.shild_.SetActive(true);
-			this.time_weapon += Time.deltaTime;
+			if (Event.current.type == EventType.Repaint)
+				this.time_weapon += Time.deltaTime;
 			if (this.time_weapon > 15)
 			{
 				this.time_weapon = 0;
@@ -153,10 +155,11 @@ public class GUI_ : MonoBehaviour
 		if (@global.magnito_act)
 		{
 			this.magnito_.SetActive(true);
-			this.time_weapon += Time.deltaTime;
-			if (this.time_weapon > 3)
+			if (Event.current.type == EventType.Repaint)
+				this.time_magnito += Time.deltaTime;
+			if (this.time_magnito > 3)
 			{
-				this.time_weapon = 0;
+				this.time_magnito = 0;
 				@global.magnito_act = false;
 			}
 		}

@@ -24,18 +24,18 @@ public class baki_2 : MonoBehaviour
 
     public virtual void Update()
     {
-        if ((this.bak_hp == 0) && (!this.stop_bak))
+        if ((this.bak_hp <= 0) && (!this.stop_bak))
         {
             base.collider.enabled = false;
             Boo.Lang.Runtime.RuntimeServices.SetProperty(this.boss_end.GetComponent("boss_end"), "hp_boss_3", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityScript.Lang.UnityRuntimeServices.GetProperty(this.boss_end.GetComponent("boss_end"), "hp_boss_3"), 1));
             ((boss_3)this.baska.GetComponent(typeof(boss_3))).destroy_ = true;
         }
-        if ((this.bak_hp == 0) && (!this.stop_bak))
+        if ((this.bak_hp <= 0) && (!this.stop_bak))
         {
             global.bonus_ += 100;
             this.stop_bak = true;
         }
-        if (this.bak_hp == 0)
+        if (this.bak_hp <= 0)
         {
             base.renderer.material.mainTexture = this.Kadr_0;
         }

@@ -15,7 +15,7 @@ public class boss_2_ruka_2 : MonoBehaviour
 
     public virtual void Update()
     {
-        if (this._hp == 0)
+        if (this._hp <= 0)
         {
             global.bonus_ += 500;
             UnityEngine.Object.Destroy(this.gameObject);

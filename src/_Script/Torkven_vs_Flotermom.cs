@@ -18,7 +18,7 @@ public class Torkven_vs_Flotermom : MonoBehaviour {
 		}
 	
 	void OnGUI () {
-		x_poz-=Time.deltaTime*400;
+		if(Event.current.type==EventType.Repaint){x_poz-=Time.deltaTime*400;}
 		if(x_poz<180){x_poz=180;}
 		
 		

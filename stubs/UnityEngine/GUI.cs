@@ -18,20 +18,33 @@ namespace UnityEngine
     {
     }
 
+    public enum EventType
+    {
+        MouseDown = 0, MouseUp = 1, Repaint = 7, Layout = 8
+    }
+
+    // The event that OnGUI is running for; the host sets its type.
+    public class Event
+    {
+        public static Event current { get; private set; } = new Event();
+        public EventType type { get; internal set; }
+    }
+
     public static class GUI
     {
         public static int depth;
         public static GUISkin skin;
 
+        // Only the Repaint event draws.
         static void Draw(Rect rect, Texture texture, string text, GUIStyle style, string kind)
         {
-            Host.drawn.Add(new Host.Drawn { rect = rect, texture = texture, text = text, style = style, kind = kind });
+            if (Event.current.type == EventType.Repaint) Host.drawn.Add(new Host.Drawn { rect = rect, texture = texture, text = text, style = style, kind = kind });
         }
 
-        // True in the frame of a click inside rect; the click is then used up.
+        // True in the MouseUp event of a click inside rect; the click is then used up.
         static bool Clicked(Rect rect)
         {
-            if (Host.click == null || !rect.Contains(Host.click.Value)) return false;
+            if (Event.current.type != EventType.MouseUp || Host.click == null || !rect.Contains(Host.click.Value)) return false;
             Host.click = null;
             return true;
         }

@@ -90,7 +90,7 @@ namespace UnityEngine
             for (float t = 0f; t < seconds - 0.001f; t += 0.02f) Frame(0.02f);
         }
 
-        // One frame: Start, FixedUpdate and a physics step, Update, OnGUI, then due Destroys and a pending LoadLevel.
+        // One frame: Start, FixedUpdate and a physics step, Update, OnGUI for each event, then due Destroys and a pending LoadLevel.
         public static void Frame(float seconds)
         {
             Time.realtimeSinceStartup += seconds;
@@ -109,7 +109,8 @@ namespace UnityEngine
             }
             Call("Update");
             drawn.Clear();
-            Call("OnGUI");
+            if (click != null) GUIEvent(EventType.MouseUp);
+            GUIEvent(EventType.Repaint);
             click = null;
             Input.down.Clear();
             Input.up.Clear();
@@ -125,6 +126,15 @@ namespace UnityEngine
                 Application.loadedLevelName = Application.pending;
                 Application.pending = null;
             }
+        }
+
+        // As in Unity, OnGUI runs for each event of the frame, each time after a Layout event.
+        static void GUIEvent(EventType type)
+        {
+            Event.current.type = EventType.Layout;
+            Call("OnGUI");
+            Event.current.type = type;
+            Call("OnGUI");
         }
 
         static List<MonoBehaviour> Behaviours()

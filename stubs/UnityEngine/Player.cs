@@ -98,6 +98,11 @@ namespace UnityEngine
             Write(key, value);
         }
 
+        public static bool HasKey(string key)
+        {
+            return Read().ContainsKey(key);
+        }
+
         public static void DeleteAll()
         {
             if (File.Exists(path)) File.Delete(path);

@@ -19,6 +19,7 @@ public class torkven_vs_trashnator : MonoBehaviour {
     public void OnGUI() {
     
     
+    if (Event.current.type == EventType.Repaint)
     x_poz-=Time.deltaTime * 400;
     
     if(!(x_poz >= 180))

@@ -181,7 +181,7 @@ public class Menu : MonoBehaviour
                     Application.LoadLevel("komiks_1");
                 }
 
-                if (GUI.Button(new Rect(Screen.width / 2 + (237.6f * scale_) / 2 + 114.1f * scale_ * 1.8f, Screen.height / 2 - 120 * scale_ + 20, 114.1f * scale_, 53.9f * scale_), string.Empty, old_game_button) == true)
+                if (GUI.Button(new Rect(Screen.width / 2 + (237.6f * scale_) / 2 + 114.1f * scale_ * 1.8f, Screen.height / 2 - 120 * scale_ + 20, 114.1f * scale_, 53.9f * scale_), string.Empty, old_game_button) == true && PlayerPrefs.HasKey("lvl_game_old"))
                 {
                     global.life_ =  PlayerPrefs.GetInt("Player Life");
                     global.power_ = PlayerPrefs.GetInt("Player Power");

@@ -9,15 +9,15 @@ public class baki_ : UnityEngine.MonoBehaviour {
     public UnityEngine.Transform boom_;
     public bool stop_bak;
     public void Update () {
-        if (bak_hp == 0) {
+        if (bak_hp <= 0) {
             this.collider.enabled = false;
         }
-        if (bak_hp == 0 && stop_bak != true) {
+        if (bak_hp <= 0 && stop_bak != true) {
             global.bonus_ += 100;
             global.boss_2_life--;
             stop_bak = true;
         }
-        if (bak_hp == 0) {
+        if (bak_hp <= 0) {
             this.renderer.material.mainTexture = Kadr_0;
         }
         if (bak_hp == 1) {

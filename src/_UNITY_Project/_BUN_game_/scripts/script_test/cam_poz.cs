@@ -82,7 +82,7 @@ public class cam_poz : MonoBehaviour
 		{
 			global.medium_mode = false;
 			// useby cam 
-			transform.rotation = Quaternion.Lerp (transform.rotation, target.rotation, Time.time * 0.5f);
+			transform.rotation = Quaternion.Lerp (transform.rotation, target.rotation, Time.deltaTime * 0.5f);
 			Vector3 v_1 = transform.eulerAngles;
 			int _v_1 = 0;
 			v_1.x = _v_1;

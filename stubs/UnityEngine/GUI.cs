@@ -20,7 +20,7 @@ namespace UnityEngine
 
     public enum EventType
     {
-        MouseDown = 0, MouseUp = 1, Repaint = 7, Layout = 8
+        MouseUp = 1, Repaint = 7, Layout = 8
     }
 
     // The event that OnGUI is running for; the host sets its type.

@@ -22,8 +22,7 @@ public class helper : MonoBehaviour
 	public virtual void OnTriggerEnter (Collider other)
 	{
 		PlayerPrefs.SetInt("Player Helper", 1);
-		GUI_ s= (GUI_) hero_.GetComponent(typeof(GUI_));
-		s.help_on=true;
+		hero_.GetComponent<GUI_>().help_on=true;
 		Destroy(gameObject);
 	}
 }

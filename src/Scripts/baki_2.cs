@@ -27,8 +27,8 @@ public class baki_2 : MonoBehaviour
         if ((this.bak_hp <= 0) && (!this.stop_bak))
         {
             base.collider.enabled = false;
-            Boo.Lang.Runtime.RuntimeServices.SetProperty(this.boss_end.GetComponent("boss_end"), "hp_boss_3", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityScript.Lang.UnityRuntimeServices.GetProperty(this.boss_end.GetComponent("boss_end"), "hp_boss_3"), 1));
-            ((boss_3)this.baska.GetComponent(typeof(boss_3))).destroy_ = true;
+            this.boss_end.GetComponent<boss_end>().hp_boss_3--;
+            this.baska.GetComponent<boss_3>().destroy_ = true;
         }
         if ((this.bak_hp <= 0) && (!this.stop_bak))
         {
@@ -60,14 +60,14 @@ public class baki_2 : MonoBehaviour
     public virtual void OnCollisionEnter(Collision collision)
     {
         bool flag = true;
-        ((boss_3)this.baska.GetComponent(typeof(boss_3))).alert = 1;
-        if (this.baska_1 && (((boss_3)this.baska_1.GetComponent(typeof(boss_3))).alert == 0))
+        this.baska.GetComponent<boss_3>().alert = 1;
+        if (this.baska_1 && this.baska_1.GetComponent<boss_3>().alert == 0)
         {
-            ((boss_3)this.baska_1.GetComponent(typeof(boss_3))).safe = true;
+            this.baska_1.GetComponent<boss_3>().safe = true;
         }
-        if (this.baska_2 && (((boss_3)this.baska_2.GetComponent(typeof(boss_3))).alert == 0))
+        if (this.baska_2 && this.baska_2.GetComponent<boss_3>().alert == 0)
         {
-            ((boss_3)this.baska_2.GetComponent(typeof(boss_3))).safe = true;
+            this.baska_2.GetComponent<boss_3>().safe = true;
         }
         if (global.weapon_saw == flag)
         {

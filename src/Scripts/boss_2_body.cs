@@ -29,32 +29,32 @@ public class boss_2_body : MonoBehaviour
         if (this.number_kadr == 0)
         {
             base.renderer.material.mainTexture = this.Kadr_0;
-            ((boss_2_head)this.head.GetComponent(typeof(boss_2_head))).head_position = -1f;
+            this.head.GetComponent<boss_2_head>().head_position = -1f;
         }
         if (this.number_kadr == 1)
         {
             base.renderer.material.mainTexture = this.Kadr_1;
-            ((boss_2_head)this.head.GetComponent(typeof(boss_2_head))).head_position = -0.8f;
+            this.head.GetComponent<boss_2_head>().head_position = -0.8f;
         }
         if (this.number_kadr == 2)
         {
             base.renderer.material.mainTexture = this.Kadr_2;
-            ((boss_2_head)this.head.GetComponent(typeof(boss_2_head))).head_position = -0.71f;
+            this.head.GetComponent<boss_2_head>().head_position = -0.71f;
         }
         if (this.number_kadr == 3)
         {
             base.renderer.material.mainTexture = this.Kadr_3;
-            ((boss_2_head)this.head.GetComponent(typeof(boss_2_head))).head_position = -0.8f;
+            this.head.GetComponent<boss_2_head>().head_position = -0.8f;
         }
         if (this.number_kadr == 4)
         {
             base.renderer.material.mainTexture = this.Kadr_4;
-            ((boss_2_head)this.head.GetComponent(typeof(boss_2_head))).head_position = -1f;
+            this.head.GetComponent<boss_2_head>().head_position = -1f;
         }
         if (this.number_kadr == 5)
         {
             base.renderer.material.mainTexture = this.Kadr_5;
-            ((boss_2_head)this.head.GetComponent(typeof(boss_2_head))).head_position = -0.8f;
+            this.head.GetComponent<boss_2_head>().head_position = -0.8f;
         }
         if (UnityEngine.Time.time > this.nextKADR)
         {

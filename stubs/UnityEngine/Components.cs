@@ -20,9 +20,6 @@ namespace UnityEngine
         // Unity 4: the active state of the component's GameObject.
         public bool active { get { return go.active; } set { go.active = value; } }
 
-        public Component GetComponent(Type type) { return go.GetComponent(type); }
-        public Component GetComponent(string type) { return go.GetComponent(type); }
-
         internal virtual Component Copy()
         {
             Component c = (Component)MemberwiseClone();

@@ -65,13 +65,6 @@ namespace UnityEngine
             return null;
         }
 
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in components)
-                if (c.GetType().Name == type) return c;
-            return null;
-        }
-
         public T GetComponent<T>() where T : Component
         {
             return (T)GetComponent(typeof(T));

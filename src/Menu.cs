@@ -106,8 +106,6 @@ public class Menu : MonoBehaviour
     void Update()
     {
 
-        bool v = true;
-
         if (global.eng_game == false) game_button = game_button_rus;
         if (global.eng_game == false) new_game_button = new_game_button_rus;
         if (global.eng_game == false) old_game_button = old_game_button_rus;
@@ -118,22 +116,20 @@ public class Menu : MonoBehaviour
         if (global.eng_game == false) collection_button = collection_button_rus;
         if (global.eng_game == false) back_button = back_button_rus;
 
-        if (global.eng_game == v) game_button = game_button_eng;
-        if (global.eng_game == v) new_game_button = new_game_button_eng;
-        if (global.eng_game == v) old_game_button = old_game_button_eng;
-        if (global.eng_game == v) about_button = about_button_eng;
-        if (global.eng_game == v) info_about_button = info_about_button_eng;
-        if (global.eng_game == v) kontrol_about_button = kontrol_about_button_eng;
-        if (global.eng_game == v) exit_button = exit_button_eng;
-        if (global.eng_game == v) collection_button = collection_button_eng;
-        if (global.eng_game == v) back_button = back_button_eng;
+        if (global.eng_game == true) game_button = game_button_eng;
+        if (global.eng_game == true) new_game_button = new_game_button_eng;
+        if (global.eng_game == true) old_game_button = old_game_button_eng;
+        if (global.eng_game == true) about_button = about_button_eng;
+        if (global.eng_game == true) info_about_button = info_about_button_eng;
+        if (global.eng_game == true) kontrol_about_button = kontrol_about_button_eng;
+        if (global.eng_game == true) exit_button = exit_button_eng;
+        if (global.eng_game == true) collection_button = collection_button_eng;
+        if (global.eng_game == true) back_button = back_button_eng;
 
     }
 
     void OnGUI()
     {
-        bool f = true;
-
         if (Input.GetKey(KeyCode.F1))
         {
             global.life_ = 5;

@@ -60,22 +60,20 @@ public class komiks_3 : MonoBehaviour
 	public virtual void Start ()
 	{
 		// set style
-		bool en_ru=true;
 		if(!global.eng_game)Next_booton=Next_booton_rus;
 		if(!global.eng_game)back_button=back_button_rus;
 		if(!global.eng_game)shop_booton=shop_booton_rus;
 		if(!global.eng_game)bay_=bay_rus;
 		
-		if(global.eng_game==en_ru)Next_booton=Next_booton_eng;
-		if(global.eng_game==en_ru)back_button=back_button_eng;
-		if(global.eng_game==en_ru)shop_booton=shop_booton_eng;
-		if(global.eng_game==en_ru)bay_=bay_eng;
+		if(global.eng_game)Next_booton=Next_booton_eng;
+		if(global.eng_game)back_button=back_button_eng;
+		if(global.eng_game)shop_booton=shop_booton_eng;
+		if(global.eng_game)bay_=bay_eng;
 	}
 	
 	public virtual void OnGUI ()
 	{
 		// size 
-		bool en_ru=true;
 		
 		if(Screen.height < 794*scale_)scale_-=0.01f;
 		if(Screen.height > 794*scale_ && Screen.width > 1177*scale_)scale_+=0.01f;
@@ -86,7 +84,7 @@ public class komiks_3 : MonoBehaviour
 		if(!shop_act)
 		{
 			if(!global.eng_game)GUI.DrawTexture(new Rect(Screen.width/2 - (1177*scale_)/2, Screen.height/2 - (807*scale_)/2, 1177*scale_, 807*scale_), Komiks);
-			if(global.eng_game==en_ru)GUI.DrawTexture(new Rect(Screen.width/2 - (1177*scale_)/2, Screen.height/2 - (807*scale_)/2, 1177*scale_, 807*scale_), Komiks_eng);
+			if(global.eng_game)GUI.DrawTexture(new Rect(Screen.width/2 - (1177*scale_)/2, Screen.height/2 - (807*scale_)/2, 1177*scale_, 807*scale_), Komiks_eng);
 			
 			if (GUI.Button(new Rect(Screen.width - 130f, Screen.height - 80f, 128f, 78f),string.Empty,Next_booton)) // next lvl button
 			{

@@ -38,14 +38,13 @@ public class komiks_5 : MonoBehaviour {
     public GUIStyle shop_booton_rus;
     public GUIStyle bay_rus;
     void Start(){
-        bool b = true;
         if (global.eng_game == false){
             Next_booton = Next_booton_rus;
             back_button = back_button_rus;
             shop_booton = shop_booton_rus;
             bay_ = bay_rus;
         }
-        if (global.eng_game == b){
+        if (global.eng_game == true){
             Next_booton = Next_booton_eng;
             back_button = back_button_eng;
             shop_booton = shop_booton_eng;

@@ -24,7 +24,6 @@ public class Pila_tuda_suda : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         if (!this.napravlenie_y)
         {
             float x = this.pozition_x + (this.hod_ / 2f - (Mathf.PingPong(UnityEngine.Time.time, this.hod_) * this.koof_));
@@ -32,7 +31,7 @@ public class Pila_tuda_suda : MonoBehaviour
             position.x = x;
             this.transform.position = position;
         }
-        if (this.napravlenie_y == flag)
+        if (this.napravlenie_y)
         {
             float y = this.pozition_y + (this.hod_ / 2f - (Mathf.PingPong(UnityEngine.Time.time, this.hod_) * this.koof_));
             Vector3 position2 = this.transform.position;

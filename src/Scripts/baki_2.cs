@@ -59,7 +59,6 @@ public class baki_2 : MonoBehaviour
 
     public virtual void OnCollisionEnter(Collision collision)
     {
-        bool flag = true;
         this.baska.GetComponent<boss_3>().alert = 1;
         if (this.baska_1 && this.baska_1.GetComponent<boss_3>().alert == 0)
         {
@@ -69,7 +68,7 @@ public class baki_2 : MonoBehaviour
         {
             this.baska_2.GetComponent<boss_3>().safe = true;
         }
-        if (global.weapon_saw == flag)
+        if (global.weapon_saw)
         {
             UnityEngine.Object.Instantiate(this.boom_, this.transform.position, new Quaternion(0f, 90f, 0f, 0f));
             this.bak_hp--;

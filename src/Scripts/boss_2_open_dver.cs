@@ -15,7 +15,6 @@ public class boss_2_open_dver : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         if (global.boss_2_life == 0)
         {
             this.dver_open = true;
@@ -27,7 +26,7 @@ public class boss_2_open_dver : MonoBehaviour
             localEulerAngles.z = (float)num;
             this.transform.localEulerAngles = localEulerAngles;
         }
-        if (this.dver_open == flag)
+        if (this.dver_open)
         {
             int num2 = 90;
             Vector3 localEulerAngles2 = this.transform.localEulerAngles;

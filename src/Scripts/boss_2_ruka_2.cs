@@ -24,12 +24,11 @@ public class boss_2_ruka_2 : MonoBehaviour
 
     public virtual void OnCollisionEnter(Collision collision)
     {
-        bool flag = true;
         if (!global.shild_act && !global.weapon_saw)
         {
             global.life_--;
         }
-        if (global.weapon_saw == flag)
+        if (global.weapon_saw)
         {
             this._hp--;
             UnityEngine.Object.Instantiate(this.pilenie, this.pila.transform.position, this.transform.rotation);

@@ -35,7 +35,6 @@ public class boss_3 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         if (!this.destroy_)
         {
             if (this.alert == 0)
@@ -45,7 +44,7 @@ public class boss_3 : MonoBehaviour
                 localEulerAngles.z = z;
                 this.transform.localEulerAngles = localEulerAngles;
                 this.m_time += 1f * UnityEngine.Time.deltaTime;
-                if (this.safe == flag)
+                if (this.safe)
                 {
                     if (((int)Mathf.Ceil(this.chelust.transform.localEulerAngles.z)) != 5)
                     {

@@ -17,8 +17,7 @@ public class chelust1 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (this.rus == flag)
+        if (this.rus)
         {
             if (((int)Mathf.Ceil(this.transform.localEulerAngles.z)) != 5)
             {

@@ -19,8 +19,7 @@ public class collection_list_1 : MonoBehaviour
 
     public virtual void Start()
     {
-        bool flag = true;
-        if (global.karta_1 == flag)
+        if (global.karta_1)
         {
             UnityEngine.Object.Destroy(this.gameObject);
         }

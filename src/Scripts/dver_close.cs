@@ -14,8 +14,7 @@ public class dver_close : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (global.start_game == flag)
+        if (global.start_game)
         {
             if (!this.dver_open)
             {
@@ -24,7 +23,7 @@ public class dver_close : MonoBehaviour
                 localEulerAngles.z = (float)num;
                 this.transform.localEulerAngles = localEulerAngles;
             }
-            if (this.dver_open == flag)
+            if (this.dver_open)
             {
                 int num2 = 180;
                 Vector3 localEulerAngles2 = this.transform.localEulerAngles;
@@ -34,7 +33,7 @@ public class dver_close : MonoBehaviour
         }
         else
         {
-            if (this.dver_open == flag)
+            if (this.dver_open)
             {
                 this.transform.Rotate(0f, 0f, this.speed_ * UnityEngine.Time.deltaTime);
                 if (this.transform.localEulerAngles.z > 90f)

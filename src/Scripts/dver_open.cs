@@ -14,7 +14,6 @@ public class dver_open : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         if (!global.start_game)
         {
             if (!this.a)
@@ -24,7 +23,7 @@ public class dver_open : MonoBehaviour
                 eulerAngles.z = (float)num;
                 this.transform.eulerAngles = eulerAngles;
             }
-            if (this.a == flag)
+            if (this.a)
             {
                 int num2 = 0;
                 Vector3 eulerAngles2 = this.transform.eulerAngles;
@@ -34,7 +33,7 @@ public class dver_open : MonoBehaviour
         }
         else
         {
-            if (this.a == flag)
+            if (this.a)
             {
                 this.transform.Rotate(0f, 0f, this.speed_ * UnityEngine.Time.deltaTime);
                 if (this.transform.eulerAngles.z > 87f)

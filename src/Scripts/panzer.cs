@@ -12,13 +12,12 @@ public class panzer : MonoBehaviour
 
     public virtual void OnCollisionEnter(Collision collision)
     {
-        bool flag = true;
         UnityEngine.Object.Instantiate(this.boom, this.transform.position, new Quaternion(0f, 90f, 0f, 0f));
         if (global.weapon_ == 0)
         {
             global.die_ = true;
         }
-        if (global.shild_act == flag)
+        if (global.shild_act)
         {
             global.die_ = false;
         }

@@ -12,8 +12,7 @@ public class collection_list_4 : MonoBehaviour
     public collection_list_4() => this.speed_animation = (float)0.5;
     public virtual void Start()
     {
-        bool local_0 = true;
-        if (@global.karta_4 == local_0)
+        if (@global.karta_4)
             UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
     }
     public virtual void Update()

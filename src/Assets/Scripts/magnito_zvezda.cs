@@ -7,8 +7,7 @@ public class magnito_zvezda : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool local_0 = true;
-        if (@global.magnito_act == local_0)
+        if (@global.magnito_act)
         {
             if (Vector3.Distance(this.target.position, ((Component)this).transform.position) < 5)
             {

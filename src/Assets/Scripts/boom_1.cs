@@ -11,18 +11,18 @@ public class boom_1 : MonoBehaviour
     }
     public virtual void Update()
     {
-        Vector3 angles = ((Component)this).transform.eulerAngles;
-        angles.x = (float)0;
-        ((Component)this).transform.eulerAngles = angles;
-        angles = ((Component)this).transform.eulerAngles;
-        angles.y = (float)0;
-        ((Component)this).transform.eulerAngles = angles;
-        Vector3 position = ((Component)this).transform.position;
-        position.z = (float)-5;
-        ((Component)this).transform.position = position;
-        ((Component)this).transform.localScale = ((Component)this).transform.localScale + new Vector3(this.zoom_boom * 1 * Time.deltaTime, this.zoom_boom * 1 * Time.deltaTime, (float)0);
-        ((Component)this).transform.Rotate((float)0, (float)0, ((float)20) * Time.deltaTime);
-        UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject, ((float)1.5) * this.speed);
+        Vector3 angles = this.transform.eulerAngles;
+        angles.x = 0f;
+        this.transform.eulerAngles = angles;
+        angles = this.transform.eulerAngles;
+        angles.y = 0f;
+        this.transform.eulerAngles = angles;
+        Vector3 position = this.transform.position;
+        position.z = -5f;
+        this.transform.position = position;
+        this.transform.localScale = this.transform.localScale + new Vector3(this.zoom_boom * 1 * Time.deltaTime, this.zoom_boom * 1 * Time.deltaTime, 0f);
+        this.transform.Rotate(0f, 0f, 20f * Time.deltaTime);
+        UnityEngine.Object.Destroy(this.gameObject, 1.5f * this.speed);
     }
     public virtual void Main()
     {

@@ -9,22 +9,22 @@ public class collection_list_5 : MonoBehaviour
     float  nextKADR;    //интервал смены спрайта
     public int number_kadr;
     public Transform explosionPrefab;
-    public collection_list_5() => this.speed_animation = (float)0.5;
+    public collection_list_5() => this.speed_animation = 0.5f;
     public virtual void Start()
     {
         if (@global.karta_5)
-            UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+            UnityEngine.Object.Destroy(this.gameObject);
     }
     public virtual void Update()
     {
         if (this.number_kadr > 2)
             this.number_kadr = 0;
         if (this.number_kadr == 0)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_0;
+            this.renderer.material.mainTexture = this.Kadr_0;
         if (this.number_kadr == 1)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_1;
+            this.renderer.material.mainTexture = this.Kadr_1;
         if (this.number_kadr == 2)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_2;
+            this.renderer.material.mainTexture = this.Kadr_2;
         if (Time.time > this.nextKADR)
         {
             this.nextKADR = Time.time + this.speed_animation;
@@ -36,8 +36,8 @@ public class collection_list_5 : MonoBehaviour
         PlayerPrefs.SetInt("Karta_5", 1);
         @global.karta_5 = true;
         @global.bonus_ = @global.bonus_ + 40;
-        UnityEngine.Object.Instantiate((UnityEngine.Object)this.explosionPrefab, this.transform.position, this.transform.rotation);
-        UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        UnityEngine.Object.Instantiate(this.explosionPrefab, this.transform.position, this.transform.rotation);
+        UnityEngine.Object.Destroy(this.gameObject);
     }
     public virtual void Main()
     {

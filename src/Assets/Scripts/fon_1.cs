@@ -10,7 +10,7 @@ public class fon_1 : MonoBehaviour
     public virtual void Update()
     {
         this.test = @global.poz_cam_x * this.shag_x;
-        ((Component)this).renderer.material.mainTextureOffset = new Vector2(@global.poz_cam_x * this.shag_x, @global.poz_cam_y * this.shag_y);
+        this.renderer.material.mainTextureOffset = new Vector2(@global.poz_cam_x * this.shag_x, @global.poz_cam_y * this.shag_y);
     }
     public virtual void Main()
     {

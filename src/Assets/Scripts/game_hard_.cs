@@ -15,17 +15,17 @@ public class game_hard_ : MonoBehaviour
         GUI.depth = 1;
         if (@global.hard_game == 1)
         {
-            if (GUI.Button(new Rect((float)(Screen.width - 69), (float)75, (float)64, (float)64), string.Empty, this.casual_))
+            if (GUI.Button(new Rect(Screen.width - 69, 75, 64, 64), string.Empty, this.casual_))
                 @global.hard_game = 2;
         }
         if (@global.hard_game == 2)
         {
-            if (GUI.Button(new Rect((float)(Screen.width - 69), (float)75, (float)64, (float)64), string.Empty, this.medium_))
+            if (GUI.Button(new Rect(Screen.width - 69, 75, 64, 64), string.Empty, this.medium_))
                 @global.hard_game = 3;
         }
         if (@global.hard_game == 3)
         {
-            if (GUI.Button(new Rect((float)(Screen.width - 69), (float)75, (float)64, (float)64), string.Empty, this.hard_))
+            if (GUI.Button(new Rect(Screen.width - 69, 75, 64, 64), string.Empty, this.hard_))
                 @global.hard_game = 1;
         }
     }

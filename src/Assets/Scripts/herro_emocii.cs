@@ -10,24 +10,24 @@ public class herro_emocii : MonoBehaviour
     public float speed_animation; //скорость анимации
     float  nextKADR;    //интервал смены спрайта  
     public int number_kadr;
-    public herro_emocii() => this.speed_animation = (float)1.5;
+    public herro_emocii() => this.speed_animation = 1.5f;
     public virtual void Update()
     {
         this.number_kadr = @global.emotion_;
         if (this.number_kadr > 5)
             this.number_kadr = 0;
         if (this.number_kadr == 0)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_0;
+            this.renderer.material.mainTexture = this.Kadr_0;
         if (this.number_kadr == 1)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_1;
+            this.renderer.material.mainTexture = this.Kadr_1;
         if (this.number_kadr == 2)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_2;
+            this.renderer.material.mainTexture = this.Kadr_2;
         if (this.number_kadr == 3)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_3;
+            this.renderer.material.mainTexture = this.Kadr_3;
         if (this.number_kadr == 4)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_4;
+            this.renderer.material.mainTexture = this.Kadr_4;
         if (this.number_kadr == 5)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_5;
+            this.renderer.material.mainTexture = this.Kadr_5;
         if (Time.time > this.nextKADR)
             this.nextKADR = Time.time + this.speed_animation;
     }

@@ -9,10 +9,10 @@ public class magnito_zvezda : MonoBehaviour
     {
         if (@global.magnito_act)
         {
-            if (Vector3.Distance(this.target.position, ((Component)this).transform.position) < 5)
+            if (Vector3.Distance(this.target.position, this.transform.position) < 5)
             {
-                ((Component)this).transform.LookAt(this.target);
-                ((Component)this).transform.Translate((float)0, (float)0, ((float)10) * Time.deltaTime);
+                this.transform.LookAt(this.target);
+                this.transform.Translate(0f, 0f, 10f * Time.deltaTime);
             }
         }
     }

@@ -6,18 +6,18 @@ public class power_bones : MonoBehaviour
     public float  speed_; //скорость вращения
     public int stop_bonus; //остановка после сбора
     public float time_b; //скрыть бонус
-    public power_bones() => this.speed_ = (float)100;
+    public power_bones() => this.speed_ = 100f;
     public virtual void Update()
     {
-        ((Component)this).transform.Rotate((float)0, (float)0, this.speed_ * Time.deltaTime);
-        ((Component)this).renderer.enabled = true;
+        this.transform.Rotate(0f, 0f, this.speed_ * Time.deltaTime);
+        this.renderer.enabled = true;
         if (this.stop_bonus == 1)
         {
-            ((Component)this).renderer.enabled = false;
+            this.renderer.enabled = false;
             this.time_b = this.time_b + Time.deltaTime;
             if (this.time_b > 10)
             {
-                this.time_b = (float)0;
+                this.time_b = 0f;
                 this.stop_bonus = 0;
             }
         }
@@ -28,7 +28,7 @@ public class power_bones : MonoBehaviour
         {
             @global.power_ = @global.power_ + 1;
             this.stop_bonus = 1;
-            UnityEngine.Object.Instantiate((UnityEngine.Object)this.explosionPrefab, this.transform.position, this.transform.rotation);
+            UnityEngine.Object.Instantiate(this.explosionPrefab, this.transform.position, this.transform.rotation);
         }
     }
     public virtual void Main()

@@ -8,18 +8,18 @@ public class saw_weapon_saw : MonoBehaviour
     public float speed_animation; //скорость анимации
     float  nextKADR;    //интервал смены спрайта
     public int number_kadr;
-    public saw_weapon_saw() => this.speed_animation = (float)0.5;
+    public saw_weapon_saw() => this.speed_animation = 0.5f;
     public virtual void Update()
     {
-        ((Component)this).transform.localScale = new Vector3(UnityEngine.Random.Range((float)9 / ((float)10), (float)11 / ((float)10)), UnityEngine.Random.Range((float)9 / ((float)10), (float)11 / ((float)10)), UnityEngine.Random.Range((float)9 / ((float)10), (float)11 / ((float)10)));
+        this.transform.localScale = new Vector3(UnityEngine.Random.Range(0.9f, 1.1f), UnityEngine.Random.Range(0.9f, 1.1f), UnityEngine.Random.Range(0.9f, 1.1f));
         if (this.number_kadr > 2)
             this.number_kadr = 0;
         if (this.number_kadr == 0)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_0;
+            this.renderer.material.mainTexture = this.Kadr_0;
         if (this.number_kadr == 1)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_1;
+            this.renderer.material.mainTexture = this.Kadr_1;
         if (this.number_kadr == 2)
-            ((Component)this).renderer.material.mainTexture = this.Kadr_2;
+            this.renderer.material.mainTexture = this.Kadr_2;
         if (Time.time > this.nextKADR)
         {
             this.nextKADR = Time.time + this.speed_animation;

@@ -7,12 +7,12 @@ public class weapon_saw : MonoBehaviour
     }
     public virtual void Update()
     {
-        Vector3 position = ((Component)this).transform.position;
+        Vector3 position = this.transform.position;
         position.x = this.target.position.x;
-        ((Component)this).transform.position = position;
-        position = ((Component)this).transform.position;
+        this.transform.position = position;
+        position = this.transform.position;
         position.y = this.target.position.y;
-        ((Component)this).transform.position = position;
+        this.transform.position = position;
     }
     public virtual void Main()
     {

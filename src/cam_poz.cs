@@ -20,17 +20,14 @@ public class cam_poz : MonoBehaviour
 			global.medium_mode = false;
 			
 			Vector3 v_up_ = transform.eulerAngles;
-			int _v_1_ = 0;
-			v_up_.z = _v_1_;
+			v_up_.z = 0;
 			transform.eulerAngles = v_up_;
 			Vector3 v_1_ = transform.position;
-			float _v_2_ = target.position.x;
-			v_1_.x = _v_2_;
+			v_1_.x = target.position.x;
 			transform.position = v_1_;
 			
 			Vector3 v_2_ = transform.position;
-			float _v_4_ = target.position.y;
-			v_2_.y = _v_4_;
+			v_2_.y = target.position.y;
 			transform.position = v_2_;
 		}
 		// medim_mode game
@@ -39,18 +36,15 @@ public class cam_poz : MonoBehaviour
 			global.medium_mode = true;
 			
 			Vector3 v_1_ = transform.position;
-			float _v_2_ = target.position.x;
-			v_1_.x = _v_2_;
+			v_1_.x = target.position.x;
 			transform.position = v_1_;
 			
 			Vector3 v_2_ = transform.position;
-			float _v_4_ = target.position.y;
-			v_2_.y = _v_4_;
+			v_2_.y = target.position.y;
 			transform.position = v_2_;
 			
 			Vector3 v = transform.eulerAngles;
-			float _v_1 = mode_2_pov_cam;
-			v.z = _v_1;
+			v.z = mode_2_pov_cam;
 			transform.eulerAngles = v;
 			// set y on - 6.5 <-
 			if(global.tp_y_<6.5)
@@ -59,8 +53,7 @@ public class cam_poz : MonoBehaviour
 				else
 				{
 					Vector3 v_ = transform.eulerAngles;
-					int _v_1_ = 0;
-					v_.z = _v_1_;
+					v_.z = 0;
 					transform.eulerAngles = v_;
 				}
 			}
@@ -71,8 +64,7 @@ public class cam_poz : MonoBehaviour
 				else
 				{
 					Vector3 v_ = transform.eulerAngles;
-					int _v_1_ = 180;
-					v_.z = _v_1_;
+					v_.z = 180;
 					transform.eulerAngles = v_;
 				}
 			}
@@ -84,23 +76,19 @@ public class cam_poz : MonoBehaviour
 			// useby cam 
 			transform.rotation = Quaternion.Lerp (transform.rotation, target.rotation, Time.deltaTime * 0.5f);
 			Vector3 v_1 = transform.eulerAngles;
-			int _v_1 = 0;
-			v_1.x = _v_1;
+			v_1.x = 0;
 			transform.eulerAngles = v_1;
 			
 			Vector3 v_2 = transform.eulerAngles;
-			int _v_2 = 0;
-			v_2.y = _v_2;
+			v_2.y = 0;
 			transform.eulerAngles = v_2;
 			
 			Vector3 v_3 = transform.position;
-			float _v_3 = target.position.x;
-			v_3.x = _v_3;
+			v_3.x = target.position.x;
 			transform.position = v_3;
 			
 			Vector3 v_4 = transform.position;
-			float _v_4 = target.position.y;
-			v_4.y = _v_4;
+			v_4.y = target.position.y;
 			transform.position = v_4;
 		}
 	}

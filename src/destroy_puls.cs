@@ -14,13 +14,11 @@ public class destroy_puls : MonoBehaviour
 	public virtual void Update()
 	{
 		Vector3 v_x = transform.position;
-		float _v_x = target.position.x+0.61f;
-		v_x.x = _v_x;
+		v_x.x = target.position.x+0.61f;
 		transform.position=v_x;
 		
 		Vector3 v_y = transform.position;
-		float _v_y = target.position.y;
-		v_y.y = _v_y;
+		v_y.y = target.position.y;
 		transform.position=v_y;
 		
 		if(transform.position.x>-13.5f){Destroy(gameObject);}

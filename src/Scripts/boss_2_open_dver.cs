@@ -21,16 +21,14 @@ public class boss_2_open_dver : MonoBehaviour
         }
         if (!this.dver_open)
         {
-            int num = 0;
             Vector3 localEulerAngles = this.transform.localEulerAngles;
-            localEulerAngles.z = (float)num;
+            localEulerAngles.z = 0f;
             this.transform.localEulerAngles = localEulerAngles;
         }
         if (this.dver_open)
         {
-            int num2 = 90;
             Vector3 localEulerAngles2 = this.transform.localEulerAngles;
-            localEulerAngles2.z = (float)num2;
+            localEulerAngles2.z = 90f;
             this.transform.localEulerAngles = localEulerAngles2;
         }
     }

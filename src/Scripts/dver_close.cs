@@ -18,16 +18,14 @@ public class dver_close : MonoBehaviour
         {
             if (!this.dver_open)
             {
-                int num = 90;
                 Vector3 localEulerAngles = this.transform.localEulerAngles;
-                localEulerAngles.z = (float)num;
+                localEulerAngles.z = 90f;
                 this.transform.localEulerAngles = localEulerAngles;
             }
             if (this.dver_open)
             {
-                int num2 = 180;
                 Vector3 localEulerAngles2 = this.transform.localEulerAngles;
-                localEulerAngles2.z = (float)num2;
+                localEulerAngles2.z = 180f;
                 this.transform.localEulerAngles = localEulerAngles2;
             }
         }

@@ -18,16 +18,14 @@ public class dver_open : MonoBehaviour
         {
             if (!this.a)
             {
-                int num = 90;
                 Vector3 eulerAngles = this.transform.eulerAngles;
-                eulerAngles.z = (float)num;
+                eulerAngles.z = 90f;
                 this.transform.eulerAngles = eulerAngles;
             }
             if (this.a)
             {
-                int num2 = 0;
                 Vector3 eulerAngles2 = this.transform.eulerAngles;
-                eulerAngles2.z = (float)num2;
+                eulerAngles2.z = 0f;
                 this.transform.eulerAngles = eulerAngles2;
             }
         }

@@ -6,17 +6,14 @@ public class hand_1_mah : MonoBehaviour
 {
     public virtual void Update()
     {
-        float num = -135f - Mathf.PingPong(UnityEngine.Time.time * 50f, 70f);
         Vector3 eulerAngles = this.transform.eulerAngles;
-        eulerAngles.z = num;
+        eulerAngles.z = -135f - Mathf.PingPong(UnityEngine.Time.time * 50f, 70f);
         this.transform.eulerAngles = eulerAngles;
-        int num2 = 0;
         Vector3 eulerAngles2 = this.transform.eulerAngles;
-        eulerAngles2.x = (float)num2;
+        eulerAngles2.x = 0f;
         this.transform.eulerAngles = eulerAngles2;
-        int num3 = 0;
         Vector3 eulerAngles3 = this.transform.eulerAngles;
-        eulerAngles3.y = (float)num3;
+        eulerAngles3.y = 0f;
         this.transform.eulerAngles = eulerAngles3;
     }
 

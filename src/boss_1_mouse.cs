@@ -24,12 +24,12 @@ public class boss_1_mouse : UnityEngine.MonoBehaviour {
     public UnityEngine.Transform pilenie_dot;
     public void Update () {
         if (stop_zvetok_ == true) {
-            var vector3 = hero.transform.position;
-            vector3.x = dot_eat.transform.position.x;
-            hero.transform.position = vector3;
-            var vector32 = hero.transform.position;
-            vector32.y = dot_eat.transform.position.y;
-            hero.transform.position = vector32;
+            var hero_x = hero.transform.position;
+            hero_x.x = dot_eat.transform.position.x;
+            hero.transform.position = hero_x;
+            var hero_y = hero.transform.position;
+            hero_y.y = dot_eat.transform.position.y;
+            hero.transform.position = hero_y;
         }
         global.stop_zvetok = stop_zvetok_;
         this.transform.localScale = new UnityEngine.Vector3(scale_, scale_, scale_);
@@ -116,12 +116,12 @@ public class boss_1_mouse : UnityEngine.MonoBehaviour {
             }
         }
         if (stop_zvetok_ == true) {
-            var vector3 = hero.transform.position;
-            vector3.x = dot_eat.transform.position.x;
-            hero.transform.position = vector3;
-            var vector32 = hero.transform.position;
-            vector32.y = dot_eat.transform.position.y;
-            hero.transform.position = vector32;
+            var hero_x = hero.transform.position;
+            hero_x.x = dot_eat.transform.position.x;
+            hero.transform.position = hero_x;
+            var hero_y = hero.transform.position;
+            hero_y.y = dot_eat.transform.position.y;
+            hero.transform.position = hero_y;
         }
     }
 }

@@ -27,12 +27,12 @@ public class boss_1_mouse_BIG : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(this.gameObject);
         }
         if (stop_zvetok_ == true) {
-            var vector3 = hero.transform.position;
-            vector3.x = dot_eat.transform.position.x;
-            hero.transform.position = vector3;
-            var vector32 = hero.transform.position;
-            vector32.y = dot_eat.transform.position.y;
-            hero.transform.position = vector32;
+            var hero_x = hero.transform.position;
+            hero_x.x = dot_eat.transform.position.x;
+            hero.transform.position = hero_x;
+            var hero_y = hero.transform.position;
+            hero_y.y = dot_eat.transform.position.y;
+            hero.transform.position = hero_y;
         }
         global.stop_zvetok = stop_zvetok_;
         this.transform.localScale = new UnityEngine.Vector3(scale_, scale_, scale_);
@@ -108,12 +108,12 @@ public class boss_1_mouse_BIG : UnityEngine.MonoBehaviour {
             stop_zvetok_ = false;
         }
         if (stop_zvetok_ == true) {
-            var vector3 = hero.transform.position;
-            vector3.x = dot_eat.transform.position.x;
-            hero.transform.position = vector3;
-            var vector32 = hero.transform.position;
-            vector32.y = dot_eat.transform.position.y;
-            hero.transform.position = vector32;
+            var hero_x = hero.transform.position;
+            hero_x.x = dot_eat.transform.position.x;
+            hero.transform.position = hero_x;
+            var hero_y = hero.transform.position;
+            hero_y.y = dot_eat.transform.position.y;
+            hero.transform.position = hero_y;
         }
     }
 }

@@ -8,9 +8,9 @@ public class raketo : UnityEngine.MonoBehaviour {
     }
     public void Update () {
         this.transform.Translate(0, 0, 5 * UnityEngine.Time.deltaTime);
-        var vector3 = this.transform.eulerAngles;
-        vector3.z = 0;
-        this.transform.eulerAngles = vector3;
+        var angles = this.transform.eulerAngles;
+        angles.z = 0;
+        this.transform.eulerAngles = angles;
         UnityEngine.Object.Destroy(this.gameObject, 5);
     }
     public void OnCollisionEnter (UnityEngine.Collision collision) {
